@@ -1,0 +1,63 @@
+using System;
+using UnityEngine;
+using Boo.Lang.Runtime;
+
+[Serializable]
+public class MainSelect : MonoBehaviour
+{
+	/// <summary>
+	/// Battle.Start uses this array directly as the player line-up, so each entry must be 0..5 and
+	/// match the selStrings order.
+	/// </summary>
+	[NonSerialized]
+	public static int[] selGridInts = new int[6];
+	/// <summary>
+	/// The order here must match the playerOrder values 0..5 that Battle maps to Butterfly through
+	/// Snake.
+	/// </summary>
+	public string[] selStrings = new string[]{"ちょう", "かに", "しか", "かも", "さかな", "へび"};
+	public Battle sendData;
+	
+	public virtual void OnGUI()
+	{
+		for (int i = 0; i < 6; i++)
+		{
+			GUI.Label(new Rect((float)10, (float)(10 + 30 * i), (float)100, (float)20), RuntimeServices.op_Addition((object)(i + 1), "匹目"));
+			// The grid returns the clicked index, or keeps the previous value. Every slot starts
+			// at 0 and can repeat the same animal.
+			selGridInts[i] = GUI.SelectionGrid(new Rect((float)100, (float)(10 + 30 * i), (float)400, (float)20), selGridInts[i], selStrings, 6);
+		}
+		GUI.Label(new Rect((float)10, (float)380, (float)600, (float)1600), "体力\u3000\u3000\u3000\u3000\u3000\u3000\u3000\u3000\u3000★\n攻撃\u3000\u3000\u3000\u3000\u3000\u3000\u3000\u3000\u3000★\n防御\u3000\u3000\u3000\u3000\u3000\u3000\u3000\u3000\u3000★★\n回避\u3000\u3000\u3000\u3000\u3000\u3000\u3000\u3000\u3000★★★★\n運\u3000\u3000\u3000\u3000\u3000\u3000\u3000\u3000\u3000\u3000★★★★★");
+		GUI.Label(new Rect((float)270, (float)380, (float)600, (float)160), "★★\n★★★★\n★★★★\n★\n★★");
+		GUI.Label(new Rect((float)370, (float)380, (float)600, (float)160), "★★\n★★\n★★★\n★★\n★★★★");
+		GUI.Label(new Rect((float)470, (float)380, (float)600, (float)160), "★\n★★★\n★★★★\n★★★★\n★");
+		GUI.Label(new Rect((float)570, (float)380, (float)600, (float)160), "★★★\n★★\n★★\n★★★\n★★★");
+		GUI.Label(new Rect((float)670, (float)380, (float)600, (float)160), "★★★★\n★★\n★★\n★★\n★★★");
+		if (GUI.Button(new Rect((float)550, (float)500, (float)200, (float)90), "戦闘開始！"))
+		{
+			// Scene index 2 must be the battle scene. selGridInts survives the load because it is
+			// static.
+			Application.LoadLevel(2);
+		}
+		return;
+	}
+	
+	public virtual void Start()
+	{
+		return;
+	}
+	
+	public virtual void Update()
+	{
+		return;
+	}
+	
+	public virtual void Main()
+	{
+		sendData = (Battle)GetComponent(typeof(Battle));
+	}
+	
+	public MainSelect()
+	{
+	}
+}

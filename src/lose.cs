@@ -1,0 +1,40 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class lose : MonoBehaviour
+{
+	public GUIStyle skin;
+	
+	/// <summary>
+	/// This is shown after Battle loads scene 4, when all players are at 0.
+	/// </summary>
+	public virtual void OnGUI()
+	{
+		GUI.Label(new Rect((float)250, (float)200, (float)300, (float)200), "敗北……", skin);
+		if (GUI.Button(new Rect((float)600, (float)450, (float)150, (float)100), "撤退します"))
+		{
+			// Scene 1 is the one title also loads, so a new line-up can be picked.
+			Application.LoadLevel(1);
+		}
+		return;
+	}
+	
+	public virtual void Start()
+	{
+		return;
+	}
+	
+	public virtual void Update()
+	{
+		return;
+	}
+	
+	public virtual void Main()
+	{
+	}
+	
+	public lose()
+	{
+	}
+}

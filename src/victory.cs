@@ -1,0 +1,40 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class victory : MonoBehaviour
+{
+	public GUIStyle skin;
+	
+	/// <summary>
+	/// This is shown after Battle loads scene 3, when all enemy HPs are 0.
+	/// </summary>
+	public virtual void OnGUI()
+	{
+		GUI.Label(new Rect((float)250, (float)200, (float)300, (float)200), "勝利！！！", skin);
+		if (GUI.Button(new Rect((float)600, (float)450, (float)150, (float)100), "撤退します"))
+		{
+			// This returns to scene 1, but static HP arrays are only reset by Battle.Start.
+			Application.LoadLevel(1);
+		}
+		return;
+	}
+	
+	public virtual void Start()
+	{
+		return;
+	}
+	
+	public virtual void Update()
+	{
+		return;
+	}
+	
+	public virtual void Main()
+	{
+	}
+	
+	public victory()
+	{
+	}
+}
