@@ -259,9 +259,9 @@ public class Battle : MonoBehaviour
 			eDCheck = true;
 			message2 = string.Empty;
 			pAttackNum = playerAttackOrders[num];
-			// The next player turn comes plus seconds later. A turn only fires if a frame lands in
-			// the matching one-second window.
-			wait = b + plus;
+			// The next player turn comes half a turn gap after the next enemy turn, so the sides keep
+			// alternating. A turn only fires if a frame lands in the matching one-second window.
+			wait = wait2 + plus / 2;
 			if (playerHPs[pAttackNum] > 0)
 			{
 				caluc_PDamage();
@@ -289,7 +289,7 @@ public class Battle : MonoBehaviour
 			eDCheck = false;
 			message = string.Empty;
 			eAttackNum = enemyAttackOrders[eNum];
-			wait2 = b + plus;
+			wait2 = wait + plus / 2;
 			if (enemyHPs[eAttackNum] > 0)
 			{
 				caluc_EDamage();

@@ -160,6 +160,7 @@ public class GameTests
 			}
 		}
 		Assert.Equal(new int[]{2, 6, 10, 14, 16}, playerTurns);
-		Assert.Equal(new int[]{4, 8, 12, 14, 16}, enemyTurns);
+		// The enemy keeps to the seconds between, so it never wipes a player strike's message in its frame.
+		Assert.Equal(new int[]{4, 8, 12, 15, 17}, enemyTurns);
 	}
 }
