@@ -35,7 +35,7 @@ public class Battle : MonoBehaviour
 	public static float[] playerSpeeds = new float[6];
 	[NonSerialized]
 	public static float[] playerLucks = new float[6];
-	private float timer = (float)0;
+	private float timer = 0;
 	public int rand = 0;
 	public int start = 0;
 	public int end = 0;
@@ -93,36 +93,36 @@ public class Battle : MonoBehaviour
 	public int eAttackNum = 0;
 	public int num = 0;
 	public int eNum = 0;
-	public float r = (float)0;
+	public float r = 0;
 	public int plus = 4;
 	
 	public virtual void OnGUI()
 	{
 		for (i = 0; i < 6; i++)
 		{
-			GUI.Label(new Rect((float)125, 30 + 93 * i, (float)100, (float)20), ((((int)playerHPs[i]).ToString() + " / ") + ((int)playerMHPs[i]).ToString()), skin);
+			GUI.Label(new Rect(125, 30 + 93 * i, 100, 20), playerHPs[i] + " / " + playerMHPs[i], skin);
 		}
 		for (i = 0; i < 6; i++)
 		{
-			GUI.Label(new Rect((float)575, 30 + 93 * i, (float)100, (float)20), ((((int)enemyHPs[i]).ToString() + " / ") + ((int)enemyMHPs[i]).ToString()), skin);
+			GUI.Label(new Rect(575, 30 + 93 * i, 100, 20), enemyHPs[i] + " / " + enemyMHPs[i], skin);
 		}
-		GUI.Label(new Rect((float)200, (float)(30 + 93 * rand), (float)100, (float)20), message2, skin2);
-		GUI.Label(new Rect((float)470, (float)(30 + 93 * rand), (float)100, (float)20), message, skin2);
+		GUI.Label(new Rect(200, 30 + 93 * rand, 100, 20), message2, skin2);
+		GUI.Label(new Rect(470, 30 + 93 * rand, 100, 20), message, skin2);
 		if (pACheck)
 		{
-			GUI.Label(new Rect((float)15, (float)(27 + 93 * pAttackNum), (float)100, (float)20), pAttackMessage, skin3);
+			GUI.Label(new Rect(15, 27 + 93 * pAttackNum, 100, 20), pAttackMessage, skin3);
 		}
 		if (pDCheck)
 		{
-			GUI.Label(new Rect((float)15, (float)(27 + 93 * rand), (float)100, (float)20), pDefenseMessage, skin4);
+			GUI.Label(new Rect(15, 27 + 93 * rand, 100, 20), pDefenseMessage, skin4);
 		}
 		if (eACheck)
 		{
-			GUI.Label(new Rect((float)775, (float)(27 + 93 * eAttackNum), (float)100, (float)20), eAttackMessage, skin3);
+			GUI.Label(new Rect(775, 27 + 93 * eAttackNum, 100, 20), eAttackMessage, skin3);
 		}
 		if (eDCheck)
 		{
-			GUI.Label(new Rect((float)775, (float)(27 + 93 * rand), (float)100, (float)20), eDefenseMessage, skin4);
+			GUI.Label(new Rect(775, 27 + 93 * rand, 100, 20), eDefenseMessage, skin4);
 		}
 	}
 	
@@ -133,7 +133,7 @@ public class Battle : MonoBehaviour
 		playerOrder = MainSelect.selGridInts;
 		// The position is set in the loop's increment, after the body has run, so every
 		// playerOrder value must be 0..5 or objects[i] is still null when it is moved.
-		for (i = 0; i < 6; objects[i].transform.position = new Vector3((float)1050, 10f, (float)(960 + 15 * i)), i++)
+		for (i = 0; i < 6; objects[i].transform.position = new Vector3(1050, 10f, 960 + 15 * i), i++)
 		{
 			if (playerOrder[i] == 0)
 			{
@@ -213,18 +213,18 @@ public class Battle : MonoBehaviour
 		}
 		// Slot 0 is always an Enemy3_Status enemy. Stats are copied in the increment clause, after
 		// the body has instantiated the object.
-		for (i = 0; i < 1; enemys1[i].transform.position = new Vector3((float)950, 10f, (float)(960 + 15 * i)), enemyHPs[i] = Enemy3_Status.HP, enemyMHPs[i] = Enemy3_Status.MHP, enemyAttacks[i] = Enemy3_Status.Attack, enemyDefenses[i] = Enemy3_Status.Defense, enemySpeeds[i] = Enemy3_Status.Speed, enemyLucks[i] = Enemy3_Status.Luck, i++)
+		for (i = 0; i < 1; enemys1[i].transform.position = new Vector3(950, 10f, 960 + 15 * i), enemyHPs[i] = Enemy3_Status.HP, enemyMHPs[i] = Enemy3_Status.MHP, enemyAttacks[i] = Enemy3_Status.Attack, enemyDefenses[i] = Enemy3_Status.Defense, enemySpeeds[i] = Enemy3_Status.Speed, enemyLucks[i] = Enemy3_Status.Luck, i++)
 		{
 			enemys1[i] = (GameObject)UnityEngine.Object.Instantiate(projectile9, transform.position, transform.rotation);
 		}
 		// Slots 1 and 2 use Enemy1_Status stats and projectile7.
-		for (i = 1; i < 3; enemys1[i].transform.position = new Vector3((float)950, 10f, (float)(960 + 15 * i)), enemyHPs[i] = Enemy1_Status.HP, enemyMHPs[i] = Enemy1_Status.MHP, enemyAttacks[i] = Enemy1_Status.Attack, enemyDefenses[i] = Enemy1_Status.Defense, enemySpeeds[i] = Enemy1_Status.Speed, enemyLucks[i] = Enemy1_Status.Luck, i++)
+		for (i = 1; i < 3; enemys1[i].transform.position = new Vector3(950, 10f, 960 + 15 * i), enemyHPs[i] = Enemy1_Status.HP, enemyMHPs[i] = Enemy1_Status.MHP, enemyAttacks[i] = Enemy1_Status.Attack, enemyDefenses[i] = Enemy1_Status.Defense, enemySpeeds[i] = Enemy1_Status.Speed, enemyLucks[i] = Enemy1_Status.Luck, i++)
 		{
 			enemys1[i] = (GameObject)UnityEngine.Object.Instantiate(projectile7, transform.position, transform.rotation);
 		}
 		// Slots 3 to 5 use Enemy2_Status stats and projectile8, so the enemy line-up is fixed and
 		// never depends on the player's picks.
-		for (i = 3; i < 6; enemys1[i].transform.position = new Vector3((float)950, 10f, (float)(960 + 15 * i)), enemyHPs[i] = Enemy2_Status.HP, enemyMHPs[i] = Enemy2_Status.MHP, enemyAttacks[i] = Enemy2_Status.Attack, enemyDefenses[i] = Enemy2_Status.Defense, enemySpeeds[i] = Enemy2_Status.Speed, enemyLucks[i] = Enemy2_Status.Luck, i++)
+		for (i = 3; i < 6; enemys1[i].transform.position = new Vector3(950, 10f, 960 + 15 * i), enemyHPs[i] = Enemy2_Status.HP, enemyMHPs[i] = Enemy2_Status.MHP, enemyAttacks[i] = Enemy2_Status.Attack, enemyDefenses[i] = Enemy2_Status.Defense, enemySpeeds[i] = Enemy2_Status.Speed, enemyLucks[i] = Enemy2_Status.Luck, i++)
 		{
 			enemys1[i] = (GameObject)UnityEngine.Object.Instantiate(projectile8, transform.position, transform.rotation);
 		}
@@ -341,7 +341,7 @@ public class Battle : MonoBehaviour
 		message = RuntimeServices.op_Addition(message, RuntimeServices.op_Addition(" -", damage));
 		// enemyHPs holds the target's remaining HP. Any value at or below 0 is pinned to 0 so that
 		// victory() can test each slot for exactly 0.
-		enemyHPs[rand] = (int)enemyHPs[rand] - damage;
+		enemyHPs[rand] = enemyHPs[rand] - damage;
 		if (enemyHPs[rand] <= 0)
 		{
 			enemyHPs[rand] = 0;
@@ -379,7 +379,7 @@ public class Battle : MonoBehaviour
 			message2 = RuntimeServices.op_Addition(message2, "回避");
 		}
 		message2 = RuntimeServices.op_Addition(message2, RuntimeServices.op_Addition(" -", damage));
-		playerHPs[rand] = (int)playerHPs[rand] - damage;
+		playerHPs[rand] = playerHPs[rand] - damage;
 		if (playerHPs[rand] <= 0)
 		{
 			playerHPs[rand] = 0;

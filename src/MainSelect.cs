@@ -22,18 +22,18 @@ public class MainSelect : MonoBehaviour
 	{
 		for (int i = 0; i < 6; i++)
 		{
-			GUI.Label(new Rect((float)10, (float)(10 + 30 * i), (float)100, (float)20), RuntimeServices.op_Addition((object)(i + 1), "匹目"));
+			GUI.Label(new Rect(10, 10 + 30 * i, 100, 20), RuntimeServices.op_Addition((object)(i + 1), "匹目"));
 			// The grid returns the clicked index, or keeps the previous value. Every slot starts
 			// at 0 and can repeat the same animal.
-			selGridInts[i] = GUI.SelectionGrid(new Rect((float)100, (float)(10 + 30 * i), (float)400, (float)20), selGridInts[i], selStrings, 6);
+			selGridInts[i] = GUI.SelectionGrid(new Rect(100, 10 + 30 * i, 400, 20), selGridInts[i], selStrings, 6);
 		}
-		GUI.Label(new Rect((float)10, (float)380, (float)600, (float)1600), "体力\u3000\u3000\u3000\u3000\u3000\u3000\u3000\u3000\u3000★\n攻撃\u3000\u3000\u3000\u3000\u3000\u3000\u3000\u3000\u3000★\n防御\u3000\u3000\u3000\u3000\u3000\u3000\u3000\u3000\u3000★★\n回避\u3000\u3000\u3000\u3000\u3000\u3000\u3000\u3000\u3000★★★★\n運\u3000\u3000\u3000\u3000\u3000\u3000\u3000\u3000\u3000\u3000★★★★★");
-		GUI.Label(new Rect((float)270, (float)380, (float)600, (float)160), "★★\n★★★★\n★★★★\n★\n★★");
-		GUI.Label(new Rect((float)370, (float)380, (float)600, (float)160), "★★\n★★\n★★★\n★★\n★★★★");
-		GUI.Label(new Rect((float)470, (float)380, (float)600, (float)160), "★\n★★★\n★★★★\n★★★★\n★");
-		GUI.Label(new Rect((float)570, (float)380, (float)600, (float)160), "★★★\n★★\n★★\n★★★\n★★★");
-		GUI.Label(new Rect((float)670, (float)380, (float)600, (float)160), "★★★★\n★★\n★★\n★★\n★★★");
-		if (GUI.Button(new Rect((float)550, (float)500, (float)200, (float)90), "戦闘開始！"))
+		GUI.Label(new Rect(10, 380, 600, 1600), "体力\u3000\u3000\u3000\u3000\u3000\u3000\u3000\u3000\u3000★\n攻撃\u3000\u3000\u3000\u3000\u3000\u3000\u3000\u3000\u3000★\n防御\u3000\u3000\u3000\u3000\u3000\u3000\u3000\u3000\u3000★★\n回避\u3000\u3000\u3000\u3000\u3000\u3000\u3000\u3000\u3000★★★★\n運\u3000\u3000\u3000\u3000\u3000\u3000\u3000\u3000\u3000\u3000★★★★★");
+		GUI.Label(new Rect(270, 380, 600, 160), "★★\n★★★★\n★★★★\n★\n★★");
+		GUI.Label(new Rect(370, 380, 600, 160), "★★\n★★\n★★★\n★★\n★★★★");
+		GUI.Label(new Rect(470, 380, 600, 160), "★\n★★★\n★★★★\n★★★★\n★");
+		GUI.Label(new Rect(570, 380, 600, 160), "★★★\n★★\n★★\n★★★\n★★★");
+		GUI.Label(new Rect(670, 380, 600, 160), "★★★★\n★★\n★★\n★★\n★★★");
+		if (GUI.Button(new Rect(550, 500, 200, 90), "戦闘開始！"))
 		{
 			// Scene index 2 must be the battle scene. selGridInts survives the load because it is
 			// static.

@@ -11,8 +11,8 @@ public class lose : MonoBehaviour
 	/// </summary>
 	public virtual void OnGUI()
 	{
-		GUI.Label(new Rect((float)250, (float)200, (float)300, (float)200), "敗北……", skin);
-		if (GUI.Button(new Rect((float)600, (float)450, (float)150, (float)100), "撤退します"))
+		GUI.Label(new Rect(250, 200, 300, 200), "敗北……", skin);
+		if (GUI.Button(new Rect(600, 450, 150, 100), "撤退します"))
 		{
 			// Scene 1 is the one title also loads, so a new line-up can be picked.
 			Application.LoadLevel(1);

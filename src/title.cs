@@ -11,8 +11,8 @@ public class title : MonoBehaviour
 	/// </summary>
 	public virtual void OnGUI()
 	{
-		GUI.Box(new Rect((float)0, (float)0, (float)800, (float)600), icon);
-		if (GUI.Button(new Rect((float)450, (float)450, (float)300, (float)100), "ここからスタート！"))
+		GUI.Box(new Rect(0, 0, 800, 600), icon);
+		if (GUI.Button(new Rect(450, 450, 300, 100), "ここからスタート！"))
 		{
 			// Scene 1 is where the line-up is picked.
 			Application.LoadLevel(1);

@@ -11,8 +11,8 @@ public class victory : MonoBehaviour
 	/// </summary>
 	public virtual void OnGUI()
 	{
-		GUI.Label(new Rect((float)250, (float)200, (float)300, (float)200), "勝利！！！", skin);
-		if (GUI.Button(new Rect((float)600, (float)450, (float)150, (float)100), "撤退します"))
+		GUI.Label(new Rect(250, 200, 300, 200), "勝利！！！", skin);
+		if (GUI.Button(new Rect(600, 450, 150, 100), "撤退します"))
 		{
 			// This returns to scene 1, but static HP arrays are only reset by Battle.Start.
 			Application.LoadLevel(1);
