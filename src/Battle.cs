@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 [Serializable]
 public class Battle : MonoBehaviour
@@ -325,7 +324,7 @@ public class Battle : MonoBehaviour
 				// A crit multiplies base damage by Luck. For example, attack 50 against defense 30
 				// gives int(16.67) = 16 normally and int(116.67) = 116 at Luck 7.
 				damage = (int)(playerAttacks[pAttackNum] / enemyDefenses[rand] * 10 * playerLucks[pAttackNum]);
-				message = RuntimeServices.op_Addition(message, "Critical\n");
+				message = message + "Critical\n";
 			}
 			else
 			{
@@ -335,10 +334,10 @@ public class Battle : MonoBehaviour
 		else
 		{
 			damage = 0;
-			message = RuntimeServices.op_Addition(message, "回避");
+			message = message + "回避";
 		}
 		// The message gets " -" plus the damage number, with 0 shown on a dodge.
-		message = RuntimeServices.op_Addition(message, RuntimeServices.op_Addition(" -", damage));
+		message = message + " -" + damage;
 		// enemyHPs holds the target's remaining HP. Any value at or below 0 is pinned to 0 so that
 		// victory() can test each slot for exactly 0.
 		enemyHPs[rand] = enemyHPs[rand] - damage;
@@ -366,7 +365,7 @@ public class Battle : MonoBehaviour
 			if (r < enemyLucks[eAttackNum] / 16)
 			{
 				damage = (int)(enemyAttacks[eAttackNum] / playerDefenses[rand] * 10 * enemyLucks[eAttackNum]);
-				message2 = RuntimeServices.op_Addition(message2, "Critical\n");
+				message2 = message2 + "Critical\n";
 			}
 			else
 			{
@@ -376,9 +375,9 @@ public class Battle : MonoBehaviour
 		else
 		{
 			damage = 0;
-			message2 = RuntimeServices.op_Addition(message2, "回避");
+			message2 = message2 + "回避";
 		}
-		message2 = RuntimeServices.op_Addition(message2, RuntimeServices.op_Addition(" -", damage));
+		message2 = message2 + " -" + damage;
 		playerHPs[rand] = playerHPs[rand] - damage;
 		if (playerHPs[rand] <= 0)
 		{

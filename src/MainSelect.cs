@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 [Serializable]
 public class MainSelect : MonoBehaviour
@@ -22,7 +21,7 @@ public class MainSelect : MonoBehaviour
 	{
 		for (int i = 0; i < 6; i++)
 		{
-			GUI.Label(new Rect(10, 10 + 30 * i, 100, 20), RuntimeServices.op_Addition((object)(i + 1), "匹目"));
+			GUI.Label(new Rect(10, 10 + 30 * i, 100, 20), (i + 1) + "匹目");
 			// The grid returns the clicked index, or keeps the previous value. Every slot starts
 			// at 0 and can repeat the same animal.
 			selGridInts[i] = GUI.SelectionGrid(new Rect(100, 10 + 30 * i, 400, 20), selGridInts[i], selStrings, 6);
