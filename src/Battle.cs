@@ -134,7 +134,7 @@ public class Battle : MonoBehaviour
 		// playerOrder value must be 0..5 or objects[i] is still null when it is moved.
 		for (i = 0; i < 6; objects[i].transform.position = new Vector3(1050, 10f, 960 + 15 * i), i++)
 		{
-			if (playerOrder[i] == 0)
+			if (playerOrder[i] == Butterfly_Status.numbers)
 			{
 				objects[i] = (GameObject)UnityEngine.Object.Instantiate(projectile1, transform.position, transform.rotation);
 				playerHPs[i] = Butterfly_Status.HP;
@@ -146,7 +146,7 @@ public class Battle : MonoBehaviour
 			}
 			else
 			{
-				if (playerOrder[i] == 1)
+				if (playerOrder[i] == Club_Status.numbers)
 				{
 					objects[i] = (GameObject)UnityEngine.Object.Instantiate(projectile2, transform.position, transform.rotation);
 					playerHPs[i] = Club_Status.HP;
@@ -158,7 +158,7 @@ public class Battle : MonoBehaviour
 				}
 				else
 				{
-					if (playerOrder[i] == 2)
+					if (playerOrder[i] == Deer_Status.numbers)
 					{
 						objects[i] = (GameObject)UnityEngine.Object.Instantiate(projectile3, transform.position, transform.rotation);
 						playerHPs[i] = Deer_Status.HP;
@@ -170,7 +170,7 @@ public class Battle : MonoBehaviour
 					}
 					else
 					{
-						if (playerOrder[i] == 3)
+						if (playerOrder[i] == Duck_Status.numbers)
 						{
 							objects[i] = (GameObject)UnityEngine.Object.Instantiate(projectile4, transform.position, transform.rotation);
 							playerHPs[i] = Duck_Status.HP;
@@ -182,7 +182,7 @@ public class Battle : MonoBehaviour
 						}
 						else
 						{
-							if (playerOrder[i] == 4)
+							if (playerOrder[i] == Fish_Status.numbers)
 							{
 								objects[i] = (GameObject)UnityEngine.Object.Instantiate(projectile5, transform.position, transform.rotation);
 								playerHPs[i] = Fish_Status.HP;
@@ -194,7 +194,7 @@ public class Battle : MonoBehaviour
 							}
 							else
 							{
-								if (playerOrder[i] == 5)
+								if (playerOrder[i] == Snake_Status.numbers)
 								{
 									objects[i] = (GameObject)UnityEngine.Object.Instantiate(projectile6, transform.position, transform.rotation);
 									playerHPs[i] = Snake_Status.HP;
