@@ -350,7 +350,6 @@ public class Battle : MonoBehaviour
 		// victory() is checked right after every player hit. It loads scene 3 when all six enemies
 		// are at 0.
 		victory();
-		return;
 	}
 	
 	public virtual void caluc_EDamage()
@@ -386,7 +385,6 @@ public class Battle : MonoBehaviour
 		}
 		// lose() loads scene 4 when all six player HPs are exactly 0.
 		lose();
-		return;
 	}
 	
 	/// <summary>
@@ -404,7 +402,6 @@ public class Battle : MonoBehaviour
 			}
 			judge();
 		}
-		return;
 	}
 	
 	/// <summary>
@@ -421,7 +418,6 @@ public class Battle : MonoBehaviour
 			}
 			eJudge();
 		}
-		return;
 	}
 	
 	public virtual void victory()
@@ -430,7 +426,6 @@ public class Battle : MonoBehaviour
 		{
 			Application.LoadLevel(3);
 		}
-		return;
 	}
 	
 	public virtual void lose()
@@ -439,14 +434,12 @@ public class Battle : MonoBehaviour
 		{
 			Application.LoadLevel(4);
 		}
-		return;
 	}
 	
 	public virtual void battleEnd()
 	{
 		print("戦闘終了");
 		plus = 2;
-		return;
 	}
 	
 	public virtual void Main()
@@ -461,7 +454,6 @@ public class Battle : MonoBehaviour
 		enemy1Data = (Enemy1_Status)GetComponent(typeof(Enemy1_Status));
 		enemy2Data = (Enemy2_Status)GetComponent(typeof(Enemy2_Status));
 		enemy3Data = (Enemy3_Status)GetComponent(typeof(Enemy3_Status));
-		return;
 	}
 	
 	public Battle()

@@ -38,17 +38,14 @@ public class MainSelect : MonoBehaviour
 			// static.
 			Application.LoadLevel(2);
 		}
-		return;
 	}
 	
 	public virtual void Start()
 	{
-		return;
 	}
 	
 	public virtual void Update()
 	{
-		return;
 	}
 	
 	public virtual void Main()

@@ -17,17 +17,14 @@ public class lose : MonoBehaviour
 			// Scene 1 is the one title also loads, so a new line-up can be picked.
 			Application.LoadLevel(1);
 		}
-		return;
 	}
 	
 	public virtual void Start()
 	{
-		return;
 	}
 	
 	public virtual void Update()
 	{
-		return;
 	}
 	
 	public virtual void Main()

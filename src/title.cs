@@ -17,7 +17,6 @@ public class title : MonoBehaviour
 			// Scene 1 is where the line-up is picked.
 			Application.LoadLevel(1);
 		}
-		return;
 	}
 	
 	public virtual void Main()

@@ -17,17 +17,14 @@ public class victory : MonoBehaviour
 			// This returns to scene 1, but static HP arrays are only reset by Battle.Start.
 			Application.LoadLevel(1);
 		}
-		return;
 	}
 	
 	public virtual void Start()
 	{
-		return;
 	}
 	
 	public virtual void Update()
 	{
-		return;
 	}
 	
 	public virtual void Main()
